@@ -12,7 +12,7 @@ namespace GittiGidiyorYorumSorgulama
 {
     public class FireFoxYorumGetir
     {
-        private String url = "http://www.gittigidiyor.com/";
+        private String url = Properties.Settings.Default.SiteAdresi;
         private double timeout = 30;
         private IWebDriver GGDriver;
         private String _urun;
@@ -84,7 +84,7 @@ namespace GittiGidiyorYorumSorgulama
 
                 
                 kdriver.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
-                GGDriver.Navigate().GoToUrl("http://profil.gittigidiyor.com/" + Saler);
+                GGDriver.Navigate().GoToUrl(Properties.Settings.Default.ProfilAdresi + Saler);
                 while (true)
                 {
                     try

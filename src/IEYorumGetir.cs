@@ -16,7 +16,7 @@ namespace GittiGidiyorYorumSorgulama
     {
         #region Vars
 
-        string url = "http://www.gittigidiyor.com/";
+        string url = Properties.Settings.Default.SiteAdresi;
         double timeout = 30;
         IWebDriver GGDriver;
 
@@ -79,7 +79,7 @@ namespace GittiGidiyorYorumSorgulama
                 scndUrl = resim.GetAttribute("src").ToString();
                 (Application.OpenForms[1] as Form1).lblSatici.Text = Saler;
                 wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
-                GGDriver.Navigate().GoToUrl("http://profil.gittigidiyor.com/" + Saler);
+                GGDriver.Navigate().GoToUrl(Properties.Settings.Default.ProfilAdresi + Saler);
                 while (true)
                 {
                    try

@@ -13,7 +13,7 @@ namespace GittiGidiyorYorumSorgulama
         #region Variables
 
         private IWebDriver GGDriver;
-        private string url = "http://www.gittigidiyor.com/";
+        private string url = Properties.Settings.Default.SiteAdresi;
         private double timeout = 30;
 
         string _urun;
@@ -94,7 +94,7 @@ namespace GittiGidiyorYorumSorgulama
 
 
                 wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
-                GGDriver.Navigate().GoToUrl("http://profil.gittigidiyor.com/" + Saler);
+                GGDriver.Navigate().GoToUrl(Properties.Settings.Default.ProfilAdresi + Saler);
 
                 while (true)
                 {

@@ -1,5 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Configuration;
+using System.Diagnostics;
 using System.Runtime.CompilerServices;
 
 namespace GittiGidiyorYorumSorgulama.Properties
@@ -15,6 +16,24 @@ namespace GittiGidiyorYorumSorgulama.Properties
             get
             {
                 return defaultInstance;
+            }
+        }
+
+        [ApplicationScopedSetting, DebuggerNonUserCode, DefaultSettingValue("http://www.gittigidiyor.com/")]
+        public string SiteAdresi
+        {
+            get
+            {
+                return ((string)(this["SiteAdresi"]));
+            }
+        }
+
+        [ApplicationScopedSetting, DebuggerNonUserCode, DefaultSettingValue("http://profil.gittigidiyor.com/")]
+        public string ProfilAdresi
+        {
+            get
+            {
+                return ((string)(this["ProfilAdresi"]));
             }
         }
     }
