@@ -1,0 +1,71 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using GittiGidiyorYorumSorgulama;
+using GittiGidiyorYorumSorgulama.Properties;
+using Xunit;
+
+// Programı Program.Main'den açar (splash, ardından Form1) ve site ayarlarını
+// stubs/ içindeki gittigidiyor.com yerine geçen siteye yöneltir.
+public sealed class Uygulama : IDisposable
+{
+    private readonly Process site;
+    private readonly Thread arayuz;
+
+    public string SiteAdresi { get; }
+
+    public Uygulama()
+    {
+        string klasor = AppDomain.CurrentDomain.BaseDirectory;
+        Environment.CurrentDirectory = klasor;
+        string stubs = klasor;
+        while (!Directory.Exists(Path.Combine(stubs, "stubs")))
+        {
+            stubs = Path.GetDirectoryName(stubs);
+        }
+        stubs = Path.Combine(stubs, "stubs");
+
+        site = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(stubs, "gittigidiyor_site.py") + "\"")
+        {
+            UseShellExecute = false,
+            RedirectStandardOutput = true
+        });
+        SiteAdresi = site.StandardOutput.ReadLine();
+        Settings.Default["SiteAdresi"] = SiteAdresi;
+        Settings.Default["ProfilAdresi"] = SiteAdresi + "profil/";
+
+        arayuz = new Thread(() => typeof(Splashcca).Assembly.EntryPoint.Invoke(null, null));
+        arayuz.SetApartmentState(ApartmentState.STA);
+        arayuz.Start();
+        Stopwatch sure = Stopwatch.StartNew();
+        while (Application.OpenForms.Count < 2)
+        {
+            Assert.True(sure.Elapsed < TimeSpan.FromSeconds(30), "Form1 açılmadı");
+            Thread.Sleep(100);
+        }
+        Calistir(() => 0);
+    }
+
+    public Form1 Form1 => (Form1)Application.OpenForms[1];
+
+    // Programın kendisi gibi, işi Form1'in arayüz iş parçacığında yapar.
+    public T Calistir<T>(Func<T> is_)
+    {
+        return (T)Form1.Invoke(is_);
+    }
+
+    public void Dispose()
+    {
+        Form1.Invoke(new Action(Form1.Close));
+        bool bitti = arayuz.Join(TimeSpan.FromSeconds(30));
+        site.Kill();
+        Assert.True(bitti, "Form1 kapandı ama program bitmedi");
+    }
+}
+
+[CollectionDefinition("Uygulama")]
+public class UygulamaKoleksiyonu : ICollectionFixture<Uygulama>
+{
+}

@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using GittiGidiyorYorumSorgulama;
+using Xunit;
+
+[Collection("Uygulama")]
+public class YorumSorgulamaTestleri
+{
+    private const string Kulaklik = "Bluetooth Kulaklık KX-100";
+    private const string Saat = "Akıllı Saat S2";
+
+    // stubs/gittigidiyor_veri.json'daki teknodukkan yorumları, profil sayfalarındaki sırayla:
+    // Durum | Tarih | Kullanıcı | Yorum | Satıcı Cevabı
+    private static readonly string[] Y1 = { "Olumlu", "12.03.2019", "ahmet_k", "Ses kalitesi çok iyi, kargo hızlıydı.", "Teşekkür ederiz, iyi günlerde kullanın." };
+    private static readonly string[] Y2 = { "Olumlu", "10.03.2019", "mehmet35", "Ürün anlatıldığı gibi.", "" };
+    private static readonly string[] Y3 = { "Nötr", "08.03.2019", "Kullanıcı Adı Yok", "Kutu ezik geldi ama çalışıyor.", "Kargo firmasıyla görüşüyoruz." };
+    private static readonly string[] Y4 = { "Olumsuz", "05.03.2019", "Kullanıcı Adı Yok", "Bir hafta sonra sol kulak bozuldu.", "" };
+    private static readonly string[] Y5 = { "Olumsuz", "03.03.2019", "ayse_y", "Şarjı çabuk bitiyor.", "İade sürecini başlattık." };
+    private static readonly string[] Y6 = { "Olumlu", "01.03.2019", "canan.d", "Fiyatına göre iyi & hafif.", "" };
+    private static readonly string[] Y7 = { "Nötr", "27.02.2019", "Kullanıcı Adı Yok", "Ortalama bir saat.", "" };
+
+    private readonly Uygulama uygulama;
+
+    public YorumSorgulamaTestleri(Uygulama uygulama)
+    {
+        this.uygulama = uygulama;
+    }
+
+    [Fact]
+    public void AcilistaSplashGizlenirVeForm1IkinciAcikFormOlur()
+    {
+        Assert.IsType<Splashcca>(Application.OpenForms[0]);
+        Assert.False(Application.OpenForms[0].Visible);
+        Assert.IsType<Form1>(Application.OpenForms[1]);
+        Assert.True(Application.OpenForms[1].Visible);
+    }
+
+    [Theory]
+    [InlineData("Chrome")]
+    public void BilinenUrunIcinUrunVeSaticiYorumlariGelir(string tarayici)
+    {
+        string resim;
+        Dictionary<string, string> sayfalar = Sorgula(tarayici, "1001", out resim);
+
+        Assert.Equal(Kulaklik, uygulama.Calistir(() => uygulama.Form1.lblUrunAdi.Text));
+        Assert.Equal("teknodukkan", uygulama.Calistir(() => uygulama.Form1.lblSatici.Text));
+        Assert.Equal(uygulama.SiteAdresi + "resim/1001", resim);
+
+        Assert.Equal(new[] { Satir("Green", Y1), Satir("Grey", Y3), Satir("Red", Y4), Satir("Green", Y6) }, Satirlar(sayfalar["ProductCommnets"]));
+        Assert.Equal(new[] { Satir("", Y1), Satir("", Y6) }, Satirlar(sayfalar["ProductCommnets_Pos"]));
+        Assert.Equal(new[] { Satir("", Y3) }, Satirlar(sayfalar["ProductCommnets_Not"]));
+        Assert.Equal(new[] { Satir("", Y4) }, Satirlar(sayfalar["ProductCommnets_Neg"]));
+        Assert.Equal(new[] { Satici(Kulaklik, Y1), Satici(Saat, Y2), Satici(Kulaklik, Y6) }, Satirlar(sayfalar["SalerComment_Pos"]));
+        Assert.Equal(new[] { Satici(Kulaklik, Y3), Satici(Saat, Y7) }, Satirlar(sayfalar["SalerComment_Not"]));
+        Assert.Equal(new[] { Satici(Kulaklik, Y4), Satici(Saat, Y5) }, Satirlar(sayfalar["SalerComment_Neg"]));
+    }
+
+    [Theory]
+    [InlineData("Chrome")]
+    public void BilinmeyenUrunIcinSiteninHataMetniGelir(string tarayici)
+    {
+        string resim;
+        Dictionary<string, string> sayfalar = Sorgula(tarayici, "999999", out resim);
+
+        Assert.Equal(7, sayfalar.Count);
+        Assert.All(sayfalar.Values, sayfa => Assert.Equal("Aradığınız kriterlere uygun ürün bulunamadı.", WebUtility.HtmlDecode(sayfa)));
+    }
+
+    private Dictionary<string, string> Sorgula(string tarayici, string urunNo, out string resim)
+    {
+        string[] resimUrl = new string[1];
+        Dictionary<string, string> sayfalar = uygulama.Calistir(() =>
+        {
+            YorumGetir getir = new YorumGetir();
+            Dictionary<string, string> sonuc = getir.UrunYorumGetir(urunNo);
+            resimUrl[0] = getir.scndUrl;
+            return sonuc;
+        });
+        resim = resimUrl[0];
+        return sayfalar;
+    }
+
+    private static string Satir(string renk, string[] yorum)
+    {
+        return renk + "|" + string.Join("|", yorum);
+    }
+
+    private static string Satici(string urun, string[] yorum)
+    {
+        return "|" + string.Join("|", yorum[0], yorum[1], yorum[2], "<b>" + urun + "</b><br>" + yorum[3], yorum[4]);
+    }
+
+    // Sayfadaki tablo satırları (başlık hariç): "renk|hücre|hücre|…", HTML kodlaması çözülmüş.
+    private static string[] Satirlar(string sayfa)
+    {
+        return Regex.Matches(sayfa, "<tr(?: style='background-color:(\\w+)')?>(.*?)</tr>")
+            .Cast<Match>()
+            .Where(m => !m.Value.Contains("<th>"))
+            .Select(m => m.Groups[1].Value + "|" + string.Join("|", Regex.Matches(m.Groups[2].Value, "<td>(.*?)</td>").Cast<Match>().Select(h => WebUtility.HtmlDecode(h.Groups[1].Value))))
+            .ToArray();
+    }
+}
