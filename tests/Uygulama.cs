@@ -8,7 +8,7 @@ using GittiGidiyorYorumSorgulama.Properties;
 using Xunit;
 
 // Programı Program.Main'den açar (splash, ardından Form1) ve site ayarlarını
-// stubs/ içindeki gittigidiyor.com yerine geçen siteye yöneltir.
+// stubs/ içindeki gittigidiyor.com yerine geçen siteye yöneltir; stubs/ PATH'in başına eklenir.
 public sealed class Uygulama : IDisposable
 {
     private readonly Process site;
@@ -26,6 +26,8 @@ public sealed class Uygulama : IDisposable
             stubs = Path.GetDirectoryName(stubs);
         }
         stubs = Path.Combine(stubs, "stubs");
+        // Firefox ve Internet Explorer sürücüleri (geckodriver, IEDriverServer.exe) PATH'te aranır.
+        Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
 
         site = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(stubs, "gittigidiyor_site.py") + "\"")
         {

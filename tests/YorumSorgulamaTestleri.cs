@@ -40,6 +40,8 @@ public class YorumSorgulamaTestleri
 
     [Theory]
     [InlineData("Chrome")]
+    [InlineData("Firefox")]
+    [InlineData("Internet Explorer")]
     public void BilinenUrunIcinUrunVeSaticiYorumlariGelir(string tarayici)
     {
         string resim;
@@ -60,6 +62,8 @@ public class YorumSorgulamaTestleri
 
     [Theory]
     [InlineData("Chrome")]
+    [InlineData("Firefox")]
+    [InlineData("Internet Explorer")]
     public void BilinmeyenUrunIcinSiteninHataMetniGelir(string tarayici)
     {
         string resim;
@@ -74,10 +78,24 @@ public class YorumSorgulamaTestleri
         string[] resimUrl = new string[1];
         Dictionary<string, string> sayfalar = uygulama.Calistir(() =>
         {
-            YorumGetir getir = new YorumGetir();
-            Dictionary<string, string> sonuc = getir.UrunYorumGetir(urunNo);
-            resimUrl[0] = getir.scndUrl;
-            return sonuc;
+            if (tarayici == "Firefox")
+            {
+                FireFoxYorumGetir firefox = new FireFoxYorumGetir();
+                Dictionary<string, string> sonuc = firefox.UrunYorumGetir(urunNo);
+                resimUrl[0] = firefox.scndUrl;
+                return sonuc;
+            }
+            if (tarayici == "Internet Explorer")
+            {
+                IEYorumGetir ie = new IEYorumGetir();
+                Dictionary<string, string> sonuc = ie.UrunYorumGetir(urunNo);
+                resimUrl[0] = ie.scndUrl;
+                return sonuc;
+            }
+            YorumGetir chrome = new YorumGetir();
+            Dictionary<string, string> chromeSonuc = chrome.UrunYorumGetir(urunNo);
+            resimUrl[0] = chrome.scndUrl;
+            return chromeSonuc;
         });
         resim = resimUrl[0];
         return sayfalar;
