@@ -33,6 +33,8 @@ namespace GittiGidiyorYorumSorgulama
             this.txtUrunNo = new System.Windows.Forms.TextBox();
             this.cmbTarayici = new System.Windows.Forms.ComboBox();
             this.btnYorumGetir = new System.Windows.Forms.Button();
+            this.btnExcel = new System.Windows.Forms.Button();
+            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabUrunYorumlari = new System.Windows.Forms.TabPage();
@@ -144,6 +146,25 @@ namespace GittiGidiyorYorumSorgulama
             this.btnYorumGetir.UseVisualStyleBackColor = true;
             this.btnYorumGetir.Click += new System.EventHandler(this.btnYorumGetir_Click);
             // 
+            // btnExcel
+            // 
+            this.btnExcel.Enabled = false;
+            this.btnExcel.Image = global::GittiGidiyorYorumSorgulama.Properties.Resources.excel;
+            this.btnExcel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnExcel.Location = new System.Drawing.Point(620, 10);
+            this.btnExcel.Name = "btnExcel";
+            this.btnExcel.Size = new System.Drawing.Size(130, 25);
+            this.btnExcel.TabIndex = 9;
+            this.btnExcel.Text = "Excel'e Aktar";
+            this.btnExcel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnExcel.UseVisualStyleBackColor = true;
+            this.btnExcel.Click += new System.EventHandler(this.btnExcel_Click);
+            // 
+            // saveFileDialog1
+            // 
+            this.saveFileDialog1.DefaultExt = "xlsx";
+            this.saveFileDialog1.Filter = "Excel Dosyası (*.xlsx)|*.xlsx";
+            // 
             // pictureBox1
             // 
             this.pictureBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
@@ -151,7 +172,7 @@ namespace GittiGidiyorYorumSorgulama
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(128, 128);
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureBox1.TabIndex = 9;
+            this.pictureBox1.TabIndex = 10;
             this.pictureBox1.TabStop = false;
             // 
             // tabControl1
@@ -170,7 +191,7 @@ namespace GittiGidiyorYorumSorgulama
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new System.Drawing.Size(876, 463);
-            this.tabControl1.TabIndex = 10;
+            this.tabControl1.TabIndex = 11;
             // 
             // tabUrunYorumlari
             // 
@@ -319,6 +340,7 @@ namespace GittiGidiyorYorumSorgulama
             this.ClientSize = new System.Drawing.Size(900, 620);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.btnExcel);
             this.Controls.Add(this.btnYorumGetir);
             this.Controls.Add(this.cmbTarayici);
             this.Controls.Add(this.txtUrunNo);
@@ -357,6 +379,8 @@ namespace GittiGidiyorYorumSorgulama
         private System.Windows.Forms.TextBox txtUrunNo;
         private System.Windows.Forms.ComboBox cmbTarayici;
         private System.Windows.Forms.Button btnYorumGetir;
+        private System.Windows.Forms.Button btnExcel;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabUrunYorumlari;

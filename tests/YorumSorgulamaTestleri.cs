@@ -1,8 +1,11 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using ClosedXML.Excel;
 using GittiGidiyorYorumSorgulama;
 using Xunit;
 
@@ -73,6 +76,35 @@ public class YorumSorgulamaTestleri
         Assert.All(sayfalar.Values, sayfa => Assert.Equal("Aradığınız kriterlere uygun ürün bulunamadı.", WebUtility.HtmlDecode(sayfa)));
     }
 
+    [Fact]
+    public void Form1SorgusununYorumlariExceleAktarilir()
+    {
+        string dosya = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+        bool oncedenAcik = uygulama.Calistir(() =>
+        {
+            Form1 form = uygulama.Form1;
+            bool acik = form.Controls.Find("btnExcel", true)[0].Enabled;
+            form.Controls.Find("txtUrunNo", true)[0].Text = "1002";
+            ((Button)form.Controls.Find("btnYorumGetir", true)[0]).PerformClick();
+            Assert.True(form.Controls.Find("btnExcel", true)[0].Enabled);
+            form.ExcelKaydet(dosya);
+            return acik;
+        });
+
+        Assert.False(oncedenAcik);
+        Assert.Equal(Saat, uygulama.Calistir(() => uygulama.Form1.lblUrunAdi.Text));
+        using (XLWorkbook kitap = new XLWorkbook(dosya))
+        {
+            string[] satirlar = kitap.Worksheet(1).RowsUsed().Select(r => string.Join("|", r.Cells(1, 6).Select(h => h.GetString()))).ToArray();
+            Assert.Equal(new[]
+            {
+                "Ürün|Yorum|Satıcı Cevabı|Durum|Tarih|Kullanıcı",
+                Excel(Kulaklik, Y1), Excel(Saat, Y2), Excel(Kulaklik, Y3), Excel(Kulaklik, Y4), Excel(Saat, Y5), Excel(Kulaklik, Y6), Excel(Saat, Y7)
+            }, satirlar);
+        }
+        File.Delete(dosya);
+    }
+
     private Dictionary<string, string> Sorgula(string tarayici, string urunNo, out string resim)
     {
         string[] resimUrl = new string[1];
@@ -104,6 +136,11 @@ public class YorumSorgulamaTestleri
     private static string Satir(string renk, string[] yorum)
     {
         return renk + "|" + string.Join("|", yorum);
+    }
+
+    private static string Excel(string urun, string[] yorum)
+    {
+        return string.Join("|", urun, yorum[3], yorum[4], yorum[0], yorum[1], yorum[2]);
     }
 
     private static string Satici(string urun, string[] yorum)
