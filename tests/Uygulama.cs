@@ -40,6 +40,7 @@ public sealed class Uygulama : IDisposable
 
         arayuz = new Thread(() => typeof(Splashcca).Assembly.EntryPoint.Invoke(null, null));
         arayuz.SetApartmentState(ApartmentState.STA);
+        arayuz.IsBackground = true;
         arayuz.Start();
         Stopwatch sure = Stopwatch.StartNew();
         while (Application.OpenForms.Count < 2)
@@ -58,12 +59,20 @@ public sealed class Uygulama : IDisposable
         return (T)Form1.Invoke(is_);
     }
 
-    public void Dispose()
+    // Form1'i kapatır; program (Application.Run) bittiyse true döner.
+    public bool Kapat()
     {
         Form1.Invoke(new Action(Form1.Close));
-        bool bitti = arayuz.Join(TimeSpan.FromSeconds(30));
+        return arayuz.Join(TimeSpan.FromSeconds(30));
+    }
+
+    public void Dispose()
+    {
+        if (Application.OpenForms.Count > 1)
+        {
+            Kapat();
+        }
         site.Kill();
-        Assert.True(bitti, "Form1 kapandı ama program bitmedi");
     }
 }
 

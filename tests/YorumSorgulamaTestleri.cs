@@ -8,8 +8,11 @@ using System.Windows.Forms;
 using ClosedXML.Excel;
 using GittiGidiyorYorumSorgulama;
 using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
 
 [Collection("Uygulama")]
+[TestCaseOrderer("KapanisEnSonda", "GittiGidiyorYorumSorgulama.Tests")]
 public class YorumSorgulamaTestleri
 {
     private const string Kulaklik = "Bluetooth Kulaklık KX-100";
@@ -39,6 +42,12 @@ public class YorumSorgulamaTestleri
         Assert.False(Application.OpenForms[0].Visible);
         Assert.IsType<Form1>(Application.OpenForms[1]);
         Assert.True(Application.OpenForms[1].Visible);
+    }
+
+    [Fact]
+    public void Form1KapanincaProgramBiter()
+    {
+        Assert.True(uygulama.Kapat(), "Form1 kapandı ama program bitmedi");
     }
 
     [Theory]
@@ -156,5 +165,14 @@ public class YorumSorgulamaTestleri
             .Where(m => !m.Value.Contains("<th>"))
             .Select(m => m.Groups[1].Value + "|" + string.Join("|", Regex.Matches(m.Groups[2].Value, "<td>(.*?)</td>").Cast<Match>().Select(h => WebUtility.HtmlDecode(h.Groups[1].Value))))
             .ToArray();
+    }
+}
+
+// Program bir kez açılır: Form1'i kapatan test en sona kalır.
+public class KapanisEnSonda : ITestCaseOrderer
+{
+    public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
+    {
+        return testCases.OrderBy(t => t.TestMethod.Method.Name == nameof(YorumSorgulamaTestleri.Form1KapanincaProgramBiter));
     }
 }
