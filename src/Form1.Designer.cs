@@ -96,7 +96,6 @@ namespace GittiGidiyorYorumSorgulama
             this.lblUrunAdi.Name = "lblUrunAdi";
             this.lblUrunAdi.Size = new System.Drawing.Size(0, 13);
             this.lblUrunAdi.TabIndex = 3;
-            this.lblUrunAdi.Text = "";
             // 
             // lblSaticiBaslik
             // 
@@ -114,7 +113,6 @@ namespace GittiGidiyorYorumSorgulama
             this.lblSatici.Name = "lblSatici";
             this.lblSatici.Size = new System.Drawing.Size(0, 13);
             this.lblSatici.TabIndex = 5;
-            this.lblSatici.Text = "";
             // 
             // txtUrunNo
             // 

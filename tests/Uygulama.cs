@@ -48,15 +48,16 @@ public sealed class Uygulama : IDisposable
             Assert.True(sure.Elapsed < TimeSpan.FromSeconds(30), "Form1 açılmadı");
             Thread.Sleep(100);
         }
+        // Splash'ın Tick'i (Form1.Show, ardından Hide) bitene kadar bekler.
         Calistir(() => 0);
     }
 
     public Form1 Form1 => (Form1)Application.OpenForms[1];
 
     // Programın kendisi gibi, işi Form1'in arayüz iş parçacığında yapar.
-    public T Calistir<T>(Func<T> is_)
+    public T Calistir<T>(Func<T> islem)
     {
-        return (T)Form1.Invoke(is_);
+        return (T)Form1.Invoke(islem);
     }
 
     // Form1'i kapatır; program (Application.Run) bittiyse true döner.

@@ -119,6 +119,7 @@ public class YorumSorgulamaTestleri
         string[] resimUrl = new string[1];
         Dictionary<string, string> sayfalar = uygulama.Calistir(() =>
         {
+            uygulama.Form1.lblUrunAdi.Text = uygulama.Form1.lblSatici.Text = "";
             if (tarayici == "Firefox")
             {
                 FireFoxYorumGetir firefox = new FireFoxYorumGetir();
