@@ -70,21 +70,20 @@ class Site(BaseHTTPRequestHandler):
         adres = urlsplit(self.path)
         sorgu = parse_qs(adres.query)
         parcalar = [unquote(p) for p in adres.path.strip("/").split("/")]
-        urunler = {u["numara"]: u for u in VERI["urunler"]}
         if adres.path == "/":
             self.gonder(200, sayfa("GittiGidiyor", ""))
         elif parcalar == ["arama"]:
             numara = sorgu.get("k", [""])[0].strip()
-            if numara in urunler:
+            if numara in URUNLER:
                 self.send_response(302)
                 self.send_header("Location", "/urun/" + quote(numara))
                 self.end_headers()
             else:
                 self.gonder(200, sayfa("Sonuç bulunamadı", "<div id='hataicerik'>" + e(HATA_METNI) + "</div>"))
-        elif len(parcalar) == 2 and parcalar[0] == "urun" and parcalar[1] in urunler:
-            self.gonder(200, urun_sayfasi(urunler[parcalar[1]]))
-        elif len(parcalar) == 2 and parcalar[0] == "resim" and parcalar[1] in urunler:
-            dosya = os.path.join(KLASOR, urunler[parcalar[1]]["resim"])
+        elif len(parcalar) == 2 and parcalar[0] == "urun" and parcalar[1] in URUNLER:
+            self.gonder(200, urun_sayfasi(URUNLER[parcalar[1]]))
+        elif len(parcalar) == 2 and parcalar[0] == "resim" and parcalar[1] in URUNLER:
+            dosya = os.path.join(KLASOR, URUNLER[parcalar[1]]["resim"])
             with open(dosya, "rb") as f:
                 self.gonder(200, f.read(), mimetypes.guess_type(dosya)[0] or "application/octet-stream")
         elif len(parcalar) == 2 and parcalar[0] == "profil":
@@ -116,6 +115,7 @@ if __name__ == "__main__":
     KLASOR = os.path.dirname(os.path.abspath(veri_dosyasi))
     with open(veri_dosyasi, encoding="utf-8") as f:
         VERI = json.load(f)
+    URUNLER = {u["numara"]: u for u in VERI["urunler"]}
     sunucu = ThreadingHTTPServer(("127.0.0.1", port), Site)
     print("http://127.0.0.1:%d/" % sunucu.server_port, flush=True)
     sunucu.serve_forever()
