@@ -46,21 +46,21 @@ namespace GittiGidiyorYorumSorgulama
             List<ResultItem> queries = new List<ResultItem>();
             yorumlistesi = queries;
             GGDriver = new FirefoxDriver();
-            GGDriver.Manage().Window.Maximize();
-
-            GGDriver.Navigate().GoToUrl(url);
-            WebDriverWait kdriver = new WebDriverWait(GGDriver, TimeSpan.FromSeconds(timeout));
-            kdriver.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
-
-            //yorumlari ara
-            var q1 = GGDriver.FindElement(By.Id("search_word"));
-            q1.SendKeys(ID);
-            var q2 = GGDriver.FindElement(By.Id("header_find_button"));
-            q2.Click();
-            kdriver.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
-
             try
             {
+                GGDriver.Manage().Window.Maximize();
+
+                GGDriver.Navigate().GoToUrl(url);
+                WebDriverWait kdriver = new WebDriverWait(GGDriver, TimeSpan.FromSeconds(timeout));
+                kdriver.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
+
+                //yorumlari ara
+                var q1 = GGDriver.FindElement(By.Id("search_word"));
+                q1.SendKeys(ID);
+                var q2 = GGDriver.FindElement(By.Id("header_find_button"));
+                q2.Click();
+                kdriver.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
+
                 // ürün adını label a yazdır
                 var urun_ad = GGDriver.FindElement(By.CssSelector(".h1-container>h1"));
                 Urun = urun_ad.Text;
@@ -259,13 +259,18 @@ namespace GittiGidiyorYorumSorgulama
                         {
                             GGDriver.Close();
                             GGDriver.Quit();
+                            GGDriver = null;
                             break;
 
                         }
                     }
                     catch (Exception)
                     {
-
+                        // Sayfa listesi yoksa (tek sayfa) ya da okuma bozulduysa, toplananlarla devam edilir.
+                        GGDriver.Close();
+                        GGDriver.Quit();
+                        GGDriver = null;
+                        break;
                     }
 
 
@@ -406,8 +411,8 @@ namespace GittiGidiyorYorumSorgulama
                         yorumlar.Add("SalerComment_Neg", hata_tutucu1);
                     }
 
-                    GGDriver.Close();
-                    GGDriver.Quit();
+                    GGDriver?.Close();
+                    GGDriver?.Quit();
                 }
             }
 

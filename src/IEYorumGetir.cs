@@ -42,19 +42,19 @@ namespace GittiGidiyorYorumSorgulama
             List<ResultItem> list = new List<ResultItem>();
             yorumlistesi = list;
             GGDriver = new InternetExplorerDriver();
-            GGDriver.Manage().Window.Maximize();
-            GGDriver.Navigate().GoToUrl(url);
-
-            var wait = new WebDriverWait(GGDriver, TimeSpan.FromSeconds(timeout));
-            wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
-            IWebElement gecici_ID = GGDriver.FindElement(By.Id("search_word"));
-            gecici_ID.SendKeys(ID);
-            IWebElement GG_ID = GGDriver.FindElement(By.Id("header_find_button"));
-            GG_ID.Click();
-
-            wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
             try
             {
+                GGDriver.Manage().Window.Maximize();
+                GGDriver.Navigate().GoToUrl(url);
+
+                var wait = new WebDriverWait(GGDriver, TimeSpan.FromSeconds(timeout));
+                wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
+                IWebElement gecici_ID = GGDriver.FindElement(By.Id("search_word"));
+                gecici_ID.SendKeys(ID);
+                IWebElement GG_ID = GGDriver.FindElement(By.Id("header_find_button"));
+                GG_ID.Click();
+
+                wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
                 // Ürünlerin Başlıkları
                 IWebElement urun_ismi = GGDriver.FindElement(By.CssSelector(".h1-container>h1"));
                 this.Urun = urun_ismi.Text;
@@ -267,11 +267,18 @@ namespace GittiGidiyorYorumSorgulama
                         {
                             GGDriver.Close();
                             GGDriver.Quit();
+                            GGDriver = null;
                             break;
                         }                  
                     }
                     catch (Exception ex)
-                    {}
+                    {
+                        // Sayfa listesi yoksa (tek sayfa) ya da okuma bozulduysa, toplananlarla devam edilir.
+                        GGDriver.Close();
+                        GGDriver.Quit();
+                        GGDriver = null;
+                        break;
+                    }
                 }
                 string result = System.IO.File.ReadAllText(@"result.html");
                 string icerik = "";
@@ -387,8 +394,8 @@ namespace GittiGidiyorYorumSorgulama
                         d.Add("SalerComment_Neg", txt);
                     }
 
-                    GGDriver.Close();
-                    GGDriver.Quit();
+                    GGDriver?.Close();
+                    GGDriver?.Quit();
                 }// end
             } // end of last catch       
             return d;

@@ -56,22 +56,22 @@ namespace GittiGidiyorYorumSorgulama
             GGDriver = new ChromeDriver();
 
 
-            GGDriver.Manage().Window.Maximize();
-            GGDriver.Navigate().GoToUrl(url);
-            // GG.com - Sayfa gözükene kadar bekle
-            var wait = new WebDriverWait(GGDriver, TimeSpan.FromSeconds(timeout));
-            wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
-
-            // ID'yi arıyoruz
-            IWebElement SearchField = GGDriver.FindElement(By.Id("search_word"));
-            SearchField.SendKeys(ID);
-            IWebElement Search = GGDriver.FindElement(By.Id("header_find_button"));
-            Search.Click();
-
-            System.Threading.Thread.Sleep(5000);
-
             try
             {
+                GGDriver.Manage().Window.Maximize();
+                GGDriver.Navigate().GoToUrl(url);
+                // GG.com - Sayfa gözükene kadar bekle
+                var wait = new WebDriverWait(GGDriver, TimeSpan.FromSeconds(timeout));
+                wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
+
+                // ID'yi arıyoruz
+                IWebElement SearchField = GGDriver.FindElement(By.Id("search_word"));
+                SearchField.SendKeys(ID);
+                IWebElement Search = GGDriver.FindElement(By.Id("header_find_button"));
+                Search.Click();
+
+                System.Threading.Thread.Sleep(5000);
+
                 IWebElement ItemName = GGDriver.FindElement(By.CssSelector(".h1-container>h1"));
                 Urun = ItemName.Text;
                 ((global::GittiGidiyorYorumSorgulama.Form1)System.Windows.Forms.Application.OpenForms[1]).lblUrunAdi.Text = Urun;
@@ -291,12 +291,17 @@ namespace GittiGidiyorYorumSorgulama
                         {
                             GGDriver.Close();
                             GGDriver.Quit();
+                            GGDriver = null;
                             break;
                         }
                     }
                     catch (Exception er)
                     {
-
+                        // Sayfa listesi yoksa (tek sayfa) ya da okuma bozulduysa, toplananlarla devam edilir.
+                        GGDriver.Close();
+                        GGDriver.Quit();
+                        GGDriver = null;
+                        break;
                     }
 
                 }
@@ -448,8 +453,8 @@ namespace GittiGidiyorYorumSorgulama
                         Result.Add("SalerComment_Not", hata);
                         Result.Add("SalerComment_Neg", hata);
                     }
-                    GGDriver.Close();
-                    GGDriver.Quit();
+                    GGDriver?.Close();
+                    GGDriver?.Quit();
                 }
 
 

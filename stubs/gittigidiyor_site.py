@@ -61,8 +61,10 @@ def profil_sayfasi(satici, yorumlar, no):
     linkler = "".join("<li><a href='?sayfa=%d'>%d</a></li>" % (i, i) for i in range(1, sayfa_sayisi + 1))
     if no < sayfa_sayisi:
         linkler += "<li><a href='?sayfa=%d'>&gt;</a></li>" % (no + 1)
+    # Tek sayfalık yorumlarda sayfa listesi yoktur.
+    sayfalar = "<div><div><ul>" + linkler + "</ul></div></div>" if sayfa_sayisi > 1 else ""
     return sayfa(satici, "<div id='tabContent1'><div><h2>" + e(satici) + " - Değerlendirmeler</h2></div>"
-                 "<div class='pl20 pr20 yorum_ayrac'>" + satirlar + "<div><div><ul>" + linkler + "</ul></div></div></div></div>")
+                 "<div class='pl20 pr20 yorum_ayrac'>" + satirlar + sayfalar + "</div></div>")
 
 
 class Site(BaseHTTPRequestHandler):

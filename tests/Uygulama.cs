@@ -54,16 +54,18 @@ public sealed class Uygulama : IDisposable
 
     public Form1 Form1 => (Form1)Application.OpenForms[1];
 
-    // Programın kendisi gibi, işi Form1'in arayüz iş parçacığında yapar.
+    // Programın kendisi gibi, işi Form1'in arayüz iş parçacığında yapar; iki dakikada bitmeyen iş testi düşürür.
     public T Calistir<T>(Func<T> islem)
     {
-        return (T)Form1.Invoke(islem);
+        IAsyncResult is_ = Form1.BeginInvoke(islem);
+        Assert.True(is_.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)), "İş iki dakikada bitmedi");
+        return (T)Form1.EndInvoke(is_);
     }
 
     // Form1'i kapatır; program (Application.Run) bittiyse true döner.
     public bool Kapat()
     {
-        Form1.Invoke(new Action(Form1.Close));
+        Form1.BeginInvoke(new Action(Form1.Close));
         return arayuz.Join(TimeSpan.FromSeconds(30));
     }
 

@@ -28,6 +28,10 @@ public class YorumSorgulamaTestleri
     private static readonly string[] Y6 = { "Olumlu", "01.03.2019", "canan.d", "Fiyatına göre iyi & hafif.", "" };
     private static readonly string[] Y7 = { "Nötr", "27.02.2019", "Kullanıcı Adı Yok", "Ortalama bir saat.", "" };
 
+    // kucukdukkan'ın tek sayfalık (sayfa listesi olmayan) yorumları
+    private static readonly string[] M1 = { "Olumlu", "15.03.2019", "emre_t", "Sorunsuz çalışıyor.", "" };
+    private static readonly string[] M2 = { "Olumsuz", "11.03.2019", "Kullanıcı Adı Yok", "Pil kapağı gevşek.", "" };
+
     private readonly Uygulama uygulama;
 
     public YorumSorgulamaTestleri(Uygulama uygulama)
@@ -83,6 +87,40 @@ public class YorumSorgulamaTestleri
 
         Assert.Equal(7, sayfalar.Count);
         Assert.All(sayfalar.Values, sayfa => Assert.Equal("Aradığınız kriterlere uygun ürün bulunamadı.", WebUtility.HtmlDecode(sayfa)));
+    }
+
+    [Theory]
+    [InlineData("Chrome")]
+    [InlineData("Firefox")]
+    [InlineData("Internet Explorer")]
+    public void TekSayfalikSaticininYorumlariBirKezGelir(string tarayici)
+    {
+        string resim;
+        Dictionary<string, string> sayfalar = Sorgula(tarayici, "1003", out resim);
+
+        Assert.Equal(new[] { Satir("Green", M1), Satir("Red", M2) }, Satirlar(sayfalar["ProductCommnets"]));
+    }
+
+    [Theory]
+    [InlineData("Chrome")]
+    [InlineData("Firefox")]
+    [InlineData("Internet Explorer")]
+    public void SablonDosyasiYoksaHataMetniGelir(string tarayici)
+    {
+        string resim;
+        Dictionary<string, string> sayfalar;
+        File.Move("result.html", "result.html.yok");
+        try
+        {
+            sayfalar = Sorgula(tarayici, "1001", out resim);
+        }
+        finally
+        {
+            File.Move("result.html.yok", "result.html");
+        }
+
+        Assert.Equal(7, sayfalar.Count);
+        Assert.All(sayfalar.Values, sayfa => Assert.Equal("Hata alındı", sayfa));
     }
 
     [Fact]
