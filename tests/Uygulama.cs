@@ -57,9 +57,9 @@ public sealed class Uygulama : IDisposable
     // Programın kendisi gibi, işi Form1'in arayüz iş parçacığında yapar; iki dakikada bitmeyen iş testi düşürür.
     public T Calistir<T>(Func<T> islem)
     {
-        IAsyncResult is_ = Form1.BeginInvoke(islem);
-        Assert.True(is_.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)), "İş iki dakikada bitmedi");
-        return (T)Form1.EndInvoke(is_);
+        IAsyncResult bekleyen = Form1.BeginInvoke(islem);
+        Assert.True(bekleyen.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)), "İş iki dakikada bitmedi");
+        return (T)Form1.EndInvoke(bekleyen);
     }
 
     // Form1'i kapatır; program (Application.Run) bittiyse true döner.
