@@ -51,15 +51,15 @@ namespace GittiGidiyorYorumSorgulama
                 GGDriver.Manage().Window.Maximize();
 
                 GGDriver.Navigate().GoToUrl(url);
-                WebDriverWait kdriver = new WebDriverWait(GGDriver, TimeSpan.FromSeconds(timeout));
-                kdriver.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
+                WebDriverWait wait = new WebDriverWait(GGDriver, TimeSpan.FromSeconds(timeout));
+                wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
 
                 //yorumlari ara
-                var q1 = GGDriver.FindElement(By.Id("search_word"));
-                q1.SendKeys(ID);
-                var q2 = GGDriver.FindElement(By.Id("header_find_button"));
-                q2.Click();
-                kdriver.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
+                var arama_kutusu = GGDriver.FindElement(By.Id("search_word"));
+                arama_kutusu.SendKeys(ID);
+                var arama_butonu = GGDriver.FindElement(By.Id("header_find_button"));
+                arama_butonu.Click();
+                wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
 
                 // ürün adını label a yazdır
                 var urun_ad = GGDriver.FindElement(By.CssSelector(".h1-container>h1"));
@@ -78,12 +78,12 @@ namespace GittiGidiyorYorumSorgulama
                     Saler = urun_satici.Text;
                 }
 
-                var second_url = GGDriver.FindElement(By.XPath(".//*[@id='big-photo']"));
-                scndUrl = second_url.GetAttribute("src").ToString();
+                var urun_resmi = GGDriver.FindElement(By.XPath(".//*[@id='big-photo']"));
+                scndUrl = urun_resmi.GetAttribute("src").ToString();
                 (Application.OpenForms[1] as Form1).lblSatici.Text = Saler;
 
                 
-                kdriver.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
+                wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
                 GGDriver.Navigate().GoToUrl(Properties.Settings.Default.ProfilAdresi + Saler);
                 while (true)
                 {
@@ -105,134 +105,133 @@ namespace GittiGidiyorYorumSorgulama
                             var css_asama = GGDriver.FindElement(By.XPath(".//*[@id='tabContent1']/div[2]/div[" + class_number + "]/div[1]/div"));
 
                             var group = urun_yorum_satiri.FindElement(By.ClassName("pl12"));
-                            var bttl = group.FindElements(By.TagName("p"))[0];
-                            Baslik = bttl.Text;
-                            var tyrm_lnm = group.FindElements(By.TagName("p"))[1];
-                            Kullanici_Yorum = tyrm_lnm.Text;
+                            var urun_basligi = group.FindElements(By.TagName("p"))[0];
+                            Baslik = urun_basligi.Text;
+                            var kullanici_yorumu = group.FindElements(By.TagName("p"))[1];
+                            Kullanici_Yorum = kullanici_yorumu.Text;
                             if (group.FindElements(By.TagName("p")).Count == 5)
                             {
-                                var satc_crmlr = group.FindElements(By.TagName("p"))[3];
-                                Satici_Cvp = satc_crmlr.Text;
-                                var scnc = satc_crmlr.Text;
+                                var satici_cevabi = group.FindElements(By.TagName("p"))[3];
+                                Satici_Cvp = satici_cevabi.Text;
+                                var satici_cevabi_metni = satici_cevabi.Text;
 
-                                var kll_kd_yrm_grup = urun_yorum_satiri.FindElement(By.CssSelector(".col.width-4of24.CUser"));
+                                var kullanici_grubu = urun_yorum_satiri.FindElement(By.CssSelector(".col.width-4of24.CUser"));
 
-                                var kll_kdi = kll_kd_yrm_grup.FindElements(By.TagName("p"))[0];
-                                Kul_Adi = kll_kdi.Text;
-                                var tkhh = kll_kd_yrm_grup.FindElements(By.TagName("p"))[1];
-                                var klln_kdi = kll_kd_yrm_grup.FindElements(By.TagName("a"));
-                                var kull_kdi_say = klln_kdi.Count;
+                                var kullanici_adi = kullanici_grubu.FindElements(By.TagName("p"))[0];
+                                Kul_Adi = kullanici_adi.Text;
+                                var yorum_tarihi = kullanici_grubu.FindElements(By.TagName("p"))[1];
+                                var kullanici_linkleri = kullanici_grubu.FindElements(By.TagName("a"));
+                                var kullanici_linki_sayisi = kullanici_linkleri.Count;
 
-                                if (kull_kdi_say > 0)
+                                if (kullanici_linki_sayisi > 0)
                                 {
 
-                                    var cpml = bttl.Text;
-                                    var cmmnt = tyrm_lnm.Text;
-                                    var csc = css_asama.GetAttribute("class").ToString();
-                                    var tkh = tkhh.Text;
-                                    var scld_cmmnt = "";
-                                    var ccknm = kll_kdi.Text;
-                                    if (csc == "prf09") { scld_cmmnt = "Olumlu"; }
-                                    else if (csc == "prf11") { scld_cmmnt = "Olumsuz"; }
-                                    else if (csc == "prf10") { scld_cmmnt = "Nötr"; }
+                                    var baslik_metni = urun_basligi.Text;
+                                    var yorum_metni = kullanici_yorumu.Text;
+                                    var durum_sinifi = css_asama.GetAttribute("class").ToString();
+                                    var tarih_metni = yorum_tarihi.Text;
+                                    var yorum_durumu = "";
+                                    var kullanici_adi_metni = kullanici_adi.Text;
+                                    if (durum_sinifi == "prf09") { yorum_durumu = "Olumlu"; }
+                                    else if (durum_sinifi == "prf11") { yorum_durumu = "Olumsuz"; }
+                                    else if (durum_sinifi == "prf10") { yorum_durumu = "Nötr"; }
 
-                                    var rslt = new ResultItem();
-                                    rslt.ProductName = cpml;
-                                    rslt.CommentDate = tkh;
-                                    rslt.CommentStatus = scld_cmmnt;
-                                    rslt.CommentUser = ccknm;
-                                    rslt.SalerComment = scnc;
-                                    rslt.Comment = cmmnt;
-                                    queries.Add(rslt);
+                                    var sonuc = new ResultItem();
+                                    sonuc.ProductName = baslik_metni;
+                                    sonuc.CommentDate = tarih_metni;
+                                    sonuc.CommentStatus = yorum_durumu;
+                                    sonuc.CommentUser = kullanici_adi_metni;
+                                    sonuc.SalerComment = satici_cevabi_metni;
+                                    sonuc.Comment = yorum_metni;
+                                    queries.Add(sonuc);
 
-                                    Console.WriteLine(cpml + " - " + cmmnt + " - " + scnc + " - " + scld_cmmnt + " - " + tkh + " " + ccknm);
+                                    Console.WriteLine(baslik_metni + " - " + yorum_metni + " - " + satici_cevabi_metni + " - " + yorum_durumu + " - " + tarih_metni + " " + kullanici_adi_metni);
 
                                 }
 
                                 else
                                 {
 
-                                    var cpml = bttl.Text;
-                                    var cmmnt = tyrm_lnm.Text;
-                                    var csc = css_asama.GetAttribute("class").ToString();
-                                    var tkh = tkhh.Text;
-                                    var scld_cmmnt = "";
-                                    var ccknm = "Kullanıcı Adı Yok";
-                                    if (csc == "prf09") { scld_cmmnt = "Olumlu"; }
-                                    else if (csc == "prf11") { scld_cmmnt = "Olumsuz"; }
-                                    else if (csc == "prf10") { scld_cmmnt = "Nötr"; }
+                                    var baslik_metni = urun_basligi.Text;
+                                    var yorum_metni = kullanici_yorumu.Text;
+                                    var durum_sinifi = css_asama.GetAttribute("class").ToString();
+                                    var tarih_metni = yorum_tarihi.Text;
+                                    var yorum_durumu = "";
+                                    var kullanici_adi_metni = "Kullanıcı Adı Yok";
+                                    if (durum_sinifi == "prf09") { yorum_durumu = "Olumlu"; }
+                                    else if (durum_sinifi == "prf11") { yorum_durumu = "Olumsuz"; }
+                                    else if (durum_sinifi == "prf10") { yorum_durumu = "Nötr"; }
 
-                                    var rslt = new ResultItem();
-                                    rslt.ProductName = cpml;
-                                    rslt.CommentDate = tkh;
-                                    rslt.CommentStatus = scld_cmmnt;
-                                    rslt.CommentUser = ccknm;
-                                    rslt.SalerComment = scnc;
-                                    rslt.Comment = cmmnt;
-                                    queries.Add(rslt);
+                                    var sonuc = new ResultItem();
+                                    sonuc.ProductName = baslik_metni;
+                                    sonuc.CommentDate = tarih_metni;
+                                    sonuc.CommentStatus = yorum_durumu;
+                                    sonuc.CommentUser = kullanici_adi_metni;
+                                    sonuc.SalerComment = satici_cevabi_metni;
+                                    sonuc.Comment = yorum_metni;
+                                    queries.Add(sonuc);
 
-                                    Console.WriteLine(cpml + " - " + cmmnt + " - " + scnc + " - " + scld_cmmnt + " - " + tkh + " " + ccknm);
+                                    Console.WriteLine(baslik_metni + " - " + yorum_metni + " - " + satici_cevabi_metni + " - " + yorum_durumu + " - " + tarih_metni + " " + kullanici_adi_metni);
 
                                 }
                             }
 
                             else
                             {
-                                var kll_kd_yrm_grup = urun_yorum_satiri.FindElement(By.CssSelector(".col.width-4of24.CUser"));
+                                var kullanici_grubu = urun_yorum_satiri.FindElement(By.CssSelector(".col.width-4of24.CUser"));
 
-                                var kll_kdi = kll_kd_yrm_grup.FindElements(By.TagName("p"))[0];
-                                var tkhh = kll_kd_yrm_grup.FindElements(By.TagName("p"))[1];
-                                var kll_kd_yrm = urun_yorum_satiri.FindElements(By.CssSelector(".col.width-4of24.CUser"));
-                                var klln_kdi = kll_kd_yrm_grup.FindElements(By.TagName("a"));
-                                var kull_kdi_say = klln_kdi.Count;
+                                var kullanici_adi = kullanici_grubu.FindElements(By.TagName("p"))[0];
+                                var yorum_tarihi = kullanici_grubu.FindElements(By.TagName("p"))[1];
+                                var kullanici_linkleri = kullanici_grubu.FindElements(By.TagName("a"));
+                                var kullanici_linki_sayisi = kullanici_linkleri.Count;
 
-                                if (kull_kdi_say > 0)
+                                if (kullanici_linki_sayisi > 0)
                                 {
 
-                                    var cpml = bttl.Text;
-                                    var cmmnt = tyrm_lnm.Text;
-                                    var csc = css_asama.GetAttribute("class").ToString();
-                                    var tkh = tkhh.Text;
-                                    var scld_cmmnt = "";
-                                    var ccknm = klln_kdi[0].Text;
-                                    if (csc == "prf09") { scld_cmmnt = "Olumlu"; }
-                                    else if (csc == "prf11") { scld_cmmnt = "Olumsuz"; }
-                                    else if (csc == "prf10") { scld_cmmnt = "Nötr"; }
+                                    var baslik_metni = urun_basligi.Text;
+                                    var yorum_metni = kullanici_yorumu.Text;
+                                    var durum_sinifi = css_asama.GetAttribute("class").ToString();
+                                    var tarih_metni = yorum_tarihi.Text;
+                                    var yorum_durumu = "";
+                                    var kullanici_adi_metni = kullanici_linkleri[0].Text;
+                                    if (durum_sinifi == "prf09") { yorum_durumu = "Olumlu"; }
+                                    else if (durum_sinifi == "prf11") { yorum_durumu = "Olumsuz"; }
+                                    else if (durum_sinifi == "prf10") { yorum_durumu = "Nötr"; }
 
-                                    var rslt = new ResultItem();
-                                    rslt.ProductName = cpml;
-                                    rslt.CommentDate = tkh;
-                                    rslt.CommentStatus = scld_cmmnt;
-                                    rslt.CommentUser = ccknm;
-                                    rslt.Comment = cmmnt;
-                                    queries.Add(rslt);
+                                    var sonuc = new ResultItem();
+                                    sonuc.ProductName = baslik_metni;
+                                    sonuc.CommentDate = tarih_metni;
+                                    sonuc.CommentStatus = yorum_durumu;
+                                    sonuc.CommentUser = kullanici_adi_metni;
+                                    sonuc.Comment = yorum_metni;
+                                    queries.Add(sonuc);
 
-                                    Console.WriteLine(cpml + " - " + cmmnt + " -  - " + scld_cmmnt + " - " + tkh + " " + ccknm);
+                                    Console.WriteLine(baslik_metni + " - " + yorum_metni + " -  - " + yorum_durumu + " - " + tarih_metni + " " + kullanici_adi_metni);
 
                                 }
 
                                 else
                                 {
 
-                                    var cpml = bttl.Text;
-                                    var cmmnt = tyrm_lnm.Text;
-                                    var csc = css_asama.GetAttribute("class").ToString();
-                                    var tkh = tkhh.Text;
-                                    var scld_cmmnt = "";
-                                    var ccknm = "Kullanıcı Adı Yok";
-                                    if (csc == "prf09") { scld_cmmnt = "Olumlu"; }
-                                    else if (csc == "prf11") { scld_cmmnt = "Olumsuz"; }
-                                    else if (csc == "prf10") { scld_cmmnt = "Nötr"; }
+                                    var baslik_metni = urun_basligi.Text;
+                                    var yorum_metni = kullanici_yorumu.Text;
+                                    var durum_sinifi = css_asama.GetAttribute("class").ToString();
+                                    var tarih_metni = yorum_tarihi.Text;
+                                    var yorum_durumu = "";
+                                    var kullanici_adi_metni = "Kullanıcı Adı Yok";
+                                    if (durum_sinifi == "prf09") { yorum_durumu = "Olumlu"; }
+                                    else if (durum_sinifi == "prf11") { yorum_durumu = "Olumsuz"; }
+                                    else if (durum_sinifi == "prf10") { yorum_durumu = "Nötr"; }
 
-                                    var rslt = new ResultItem();
-                                    rslt.ProductName = cpml;
-                                    rslt.CommentDate = tkh;
-                                    rslt.CommentStatus = scld_cmmnt;
-                                    rslt.CommentUser = ccknm;
-                                    rslt.Comment = cmmnt;
-                                    queries.Add(rslt);
+                                    var sonuc = new ResultItem();
+                                    sonuc.ProductName = baslik_metni;
+                                    sonuc.CommentDate = tarih_metni;
+                                    sonuc.CommentStatus = yorum_durumu;
+                                    sonuc.CommentUser = kullanici_adi_metni;
+                                    sonuc.Comment = yorum_metni;
+                                    queries.Add(sonuc);
 
-                                    Console.WriteLine(cpml + " - " + cmmnt + " -  - " + scld_cmmnt + " - " + tkh + " " + ccknm);
+                                    Console.WriteLine(baslik_metni + " - " + yorum_metni + " -  - " + yorum_durumu + " - " + tarih_metni + " " + kullanici_adi_metni);
 
                                 }
 
@@ -241,17 +240,16 @@ namespace GittiGidiyorYorumSorgulama
                         }
 
                         yorumlistesi = queries;
-                        var bohno = urun_yorum_satirlari_sayisi + 1;
-                        var blsy = GGDriver.FindElement(By.XPath(".//*[@id='tabContent1']/div[2]/div[" + bohno + "]/div/ul"));
-                        var tttnlst = blsy.FindElements(By.TagName("li")).Count;
-                        var tttnz = tttnlst.ToString();
-                        var tyt2 = GGDriver.FindElement(By.XPath("//*[@id='tabContent1']/div[2]/div[" + bohno + "]/div/ul/li[" + tttnz + "]/a"));
+                        var sayfa_sirasi = urun_yorum_satirlari_sayisi + 1;
+                        var sayfa_listesi = GGDriver.FindElement(By.XPath(".//*[@id='tabContent1']/div[2]/div[" + sayfa_sirasi + "]/div/ul"));
+                        var sayfa_sayisi = sayfa_listesi.FindElements(By.TagName("li")).Count;
+                        var son_sayfa = GGDriver.FindElement(By.XPath("//*[@id='tabContent1']/div[2]/div[" + sayfa_sirasi + "]/div/ul/li[" + sayfa_sayisi + "]/a"));
 
-                        if (tyt2.Text == ">")
+                        if (son_sayfa.Text == ">")
                         {
-                            tyt2.Click();
+                            son_sayfa.Click();
 
-                            kdriver.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
+                            wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
 
                         }
 
