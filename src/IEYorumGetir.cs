@@ -49,10 +49,10 @@ namespace GittiGidiyorYorumSorgulama
 
                 var wait = new WebDriverWait(GGDriver, TimeSpan.FromSeconds(timeout));
                 wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
-                IWebElement gecici_ID = GGDriver.FindElement(By.Id("search_word"));
-                gecici_ID.SendKeys(ID);
-                IWebElement GG_ID = GGDriver.FindElement(By.Id("header_find_button"));
-                GG_ID.Click();
+                IWebElement arama_kutusu = GGDriver.FindElement(By.Id("search_word"));
+                arama_kutusu.SendKeys(ID);
+                IWebElement arama_butonu = GGDriver.FindElement(By.Id("header_find_button"));
+                arama_butonu.Click();
 
                 wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
                 // Ürünlerin Başlıkları
@@ -183,7 +183,6 @@ namespace GittiGidiyorYorumSorgulama
                                     IWebElement user = div2.FindElement(By.CssSelector(".col.width-4of24.CUser"));
                                     IWebElement kullaniciadi = user.FindElements(By.TagName("p"))[0];
                                     IWebElement datetime = user.FindElements(By.TagName("p"))[1];
-                                    ReadOnlyCollection<IWebElement> user2 = div2.FindElements(By.CssSelector(".col.width-4of24.CUser"));
                                     ReadOnlyCollection<IWebElement> UserURL = user.FindElements(By.TagName("a"));
                                     int UserURLCount = UserURL.Count();
                                     if (UserURLCount > 0)
@@ -211,7 +210,7 @@ namespace GittiGidiyorYorumSorgulama
                                         item.CommentDate = Yorum_Tarihib;
                                         item.CommentStatus = Durum_Yorumb;
                                         item.CommentUser = Kul_Adib;
-                                        item.Comment = (Kullanici_yorumb);
+                                        item.Comment = Kullanici_yorumb;
                                         list.Add(item);
                                         Console.WriteLine(Baslik + " - " + Kullanici_yorumb + " -  - " + Durum_Yorumb + " - " + Yorum_Tarihib + " " + Kul_Adib);
 
@@ -241,7 +240,7 @@ namespace GittiGidiyorYorumSorgulama
                                         item.CommentDate = Yorum_Tarihib;
                                         item.CommentStatus = Durum_Yorumb;
                                         item.CommentUser = Kul_Adib;
-                                        item.Comment = (Kullanici_yorumb);
+                                        item.Comment = Kullanici_yorumb;
                                         list.Add(item);
                                         Console.WriteLine(Baslik + " - " + Kullanici_yorumb + " -  - " + Durum_Yorumb + " - " + Yorum_Tarihib + " " + Kul_Adib);
 
@@ -255,11 +254,10 @@ namespace GittiGidiyorYorumSorgulama
                         int childindex2 = count + 1;
                         IWebElement sayfa = GGDriver.FindElement(By.XPath(".//*[@id='tabContent1']/div[2]/div[" + childindex2 + "]/div/ul"));
                         int indexCount = sayfa.FindElements(By.TagName("li")).Count();
-                        string indexCount2 = indexCount.ToString();
-                        IWebElement geridon = GGDriver.FindElement(By.XPath("//*[@id='tabContent1']/div[2]/div[" + childindex2 + "]/div/ul/li[" + indexCount2 + "]/a"));
-                        if (geridon.Text == ">")
+                        IWebElement son_sayfa = GGDriver.FindElement(By.XPath("//*[@id='tabContent1']/div[2]/div[" + childindex2 + "]/div/ul/li[" + indexCount + "]/a"));
+                        if (son_sayfa.Text == ">")
                         {
-                            geridon.Click();
+                            son_sayfa.Click();
                             wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
                             continue;
                         }
