@@ -50,7 +50,7 @@ namespace GittiGidiyorYorumSorgulama
 
         public Dictionary<string, string> UrunYorumGetir(string ID)
         {
-            Dictionary<string, string> Result = new System.Collections.Generic.Dictionary<string, string>();
+            Dictionary<string, string> Result = new Dictionary<string, string>();
             yorumlistesi = new List<ResultItem>();
 
             GGDriver = new ChromeDriver();
@@ -74,7 +74,7 @@ namespace GittiGidiyorYorumSorgulama
 
                 IWebElement ItemName = GGDriver.FindElement(By.CssSelector(".h1-container>h1"));
                 Urun = ItemName.Text;
-                ((global::GittiGidiyorYorumSorgulama.Form1)System.Windows.Forms.Application.OpenForms[1]).lblUrunAdi.Text = Urun;
+                ((Form1)System.Windows.Forms.Application.OpenForms[1]).lblUrunAdi.Text = Urun;
 
                 // Ürün sayfalarında satıcı isminin bulunduğu yer değişebiliyor.
                 try
@@ -90,7 +90,7 @@ namespace GittiGidiyorYorumSorgulama
 
                 IWebElement ItemPicture = GGDriver.FindElement(By.XPath(".//*[@id='big-photo']"));
                 scndUrl = ItemPicture.GetAttribute("src").ToString();
-                ((global::GittiGidiyorYorumSorgulama.Form1)System.Windows.Forms.Application.OpenForms[1]).lblSatici.Text = Saler;
+                ((Form1)System.Windows.Forms.Application.OpenForms[1]).lblSatici.Text = Saler;
 
 
                 wait.Until(driver1 => ((IJavaScriptExecutor)GGDriver).ExecuteScript("return document.readyState").Equals("complete"));
@@ -106,7 +106,7 @@ namespace GittiGidiyorYorumSorgulama
                         CommentListCount = count;
                         for (int i = 0; i < count; ++i)
                         {
-                            IWebElement Comment = (IWebElement)CommentList[i];
+                            IWebElement Comment = CommentList[i];
                             int j = i + 1;
                             IWebElement CommentStatus = GGDriver.FindElement(By.XPath(".//*[@id='tabContent1']/div[2]/div[" + j + "]/div[1]/div"));
 
@@ -203,8 +203,6 @@ namespace GittiGidiyorYorumSorgulama
                                 IWebElement KulAdiElement = Kulyorum.FindElements(By.TagName("p"))[0];
                                 IWebElement Yorum_Tarih = Kulyorum.FindElements(By.TagName("p"))[1];
 
-
-                                IList<IWebElement> LIstALınk = Comment.FindElements(By.CssSelector(".col.width-4of24.CUser"));
                                 var kontrol = Kulyorum.FindElements(By.TagName("a")).Count;
                                 if (kontrol > 0)
                                 {
@@ -279,9 +277,8 @@ namespace GittiGidiyorYorumSorgulama
                         int q = count + 1;
                         IWebElement pageUl = GGDriver.FindElement(By.XPath(".//*[@id='tabContent1']/div[2]/div[" + q + "]/div/ul"));
                         int count_li = pageUl.FindElements(By.TagName("li")).Count;
-                        string count_li_s = count_li.ToString();
 
-                        IWebElement lastPage = GGDriver.FindElement(By.XPath("//*[@id='tabContent1']/div[2]/div[" + q + "]/div/ul/li[" + count_li_s + "]/a"));
+                        IWebElement lastPage = GGDriver.FindElement(By.XPath("//*[@id='tabContent1']/div[2]/div[" + q + "]/div/ul/li[" + count_li + "]/a"));
                         if (lastPage.Text == ">")
                         {
                             lastPage.Click();
